@@ -1,0 +1,44 @@
+namespace AnimationOrTween
+{
+    /// <summary>
+    /// Explicit values: Reverse -1, Toggle 0, Forward 1. DisableCondition below uses the same signs
+    /// for the matching directions.
+    /// </summary>
+    public enum Direction
+    {
+        Reverse = -1,
+        Toggle = 0,
+        Forward = 1
+    }
+
+    public enum DisableCondition
+    {
+        DisableAfterReverse = -1,
+        DoNotDisable = 0,
+        DisableAfterForward = 1
+    }
+
+    public enum EnableCondition
+    {
+        DoNothing,
+        EnableThenPlay
+    }
+
+    public enum Trigger
+    {
+        OnClick,
+        OnHover,
+        OnPress,
+        OnHoverTrue,
+        OnHoverFalse,
+        OnPressTrue,
+        OnPressFalse,
+        OnActivate,
+        OnActivateTrue,
+        OnActivateFalse,
+        OnDoubleClick,
+        OnSelect,
+        OnSelectTrue,
+        OnSelectFalse
+    }
+}

@@ -1,0 +1,17 @@
+namespace LitJson
+{
+    public enum JsonType
+    {
+        /// <summary>
+        /// None is 0, so an unset JsonType reads as None.
+        /// </summary>
+        None,
+        Object,
+        Array,
+        String,
+        Int,
+        Long,
+        Double,
+        Boolean
+    }
+}

@@ -1,0 +1,9 @@
+public enum ZMB
+{
+    /// <summary>
+    /// Zombie is 0; Boss is 2, as in ZType.
+    /// </summary>
+    Zombie,
+    MediumBoss,
+    Boss
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+///
+/// Define test.
+///
+public class test : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+    
+    void Update()
+    {
+
+    }
+}
