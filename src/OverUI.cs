@@ -87,8 +87,7 @@ public class OverUI : MonoBehaviour {
 			PlayerRManager.player.blood=100;
 			qOver.SetActive(false);
 			// ShowQOver already advanced curSelectLevel after a win, so restart steps it back by
-			// one to replay the same level; CompetitiveMode and modes not listed keep no level
-			// counter here.
+			// one to replay the same level; the modes not listed keep no level counter.
 			if(GameR.gameManager.bWin){
 				switch(GameR.modeManager.curMode){
 				case GameMode.SniperMode:
@@ -99,6 +98,9 @@ public class OverUI : MonoBehaviour {
 					break;
 				case GameMode.HostageRescue:
 					HostageRescueModeManager.curSelectLevel--;
+					break;
+				case GameMode.ZombieMode:
+					ZombieQModeManager.curSelectLevel--;
 					break;
 				case GameMode.CompetitiveMode:
 					break;
@@ -129,16 +131,16 @@ public class OverUI : MonoBehaviour {
 			string rankid=null; 
 			switch(GameR.mapManager.curMapIndex) {
 			case 1:
-				rankid="LEADERBOARD_ID_MAP1";
+				rankid=GPGSIds.leaderboard_ice_brick_level_rank;
 				break;
 			case 2:
-				rankid="LEADERBOARD_ID_MAP2";
+				rankid=GPGSIds.leaderboard_desert_level_rank;
 				break;
 			case 3:
-				rankid="LEADERBOARD_ID_MAP3";
+				rankid=GPGSIds.leaderboard_city_level_rank;
 				break;
 			case 4:
-				rankid="LEADERBOARD_ID_MAP4";
+				rankid=GPGSIds.leaderboard_kabul_level_rank;
 				break;
 			default:
 				break;

@@ -447,9 +447,9 @@ public class Store : MonoBehaviour
 	}
 	
 	public void ShopBtnResponse(){
-		if("CoinsButton".Equals(BtnClick.btnName)){
+		if("CoinsButton".Equals(BtnClick.btnname)){
             AdsManager.ShowRewardAds();
-        }else if("WatchAdButton".Equals(BtnClick.btnName)){
+        }else if("WatchAdButton".Equals(BtnClick.btnname)){
             AdsManager.ShowRewardAds();
         }
 	}

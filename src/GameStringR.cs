@@ -1,0 +1,4 @@
+public static class GameStringR
+{
+    public static string cantBuyBullet = "Unlock this weapon before buying clips.";
+}

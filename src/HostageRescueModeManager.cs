@@ -1,0 +1,10 @@
+/// <summary>
+/// HostageRescue mode's round counters, set by the gameplay.
+/// </summary>
+public static class HostageRescueModeManager
+{
+    public static int curSelectLevel = 1;
+    public static int killedCount;
+    public static int headshots;
+    public static float playTime;
+}
