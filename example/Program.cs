@@ -115,6 +115,12 @@ public class Host
         return sounds;
     }
 
+    void Messages()
+    {
+        ShowMessage message = Add<ShowMessage>("ShowMessage", null);
+        message.msgLabel = Label("msg", message.gameObject);
+    }
+
     /// <summary>
     /// The menu and store scene.
     /// </summary>
@@ -184,7 +190,7 @@ public class Host
         Buttons(levelS.levelObj, levelS, "LevelBtnResponse", "Back", "Level1", "Level2", "Level3", "Level4", "Level5", "Level6", "Level7", "Level8", "Level9", "Level10");
         Button("Play", levelS.levelObj, store, "StoreBtnResponse");
 
-        Add<ShowMessage>("ShowMessage", null).msgLabel = Label("msg", null);
+        Messages();
         Sounds(Obj("GameSoundRes", null));
     }
 
@@ -199,7 +205,7 @@ public class Host
         play.playObj = Obj("playObj", play.gameObject);
         Button("Pause", play.playObj, pause, "ShowQPause");
 
-        pause.slider = over.slider = Add<UISlider>("progress", null);
+        pause.slider = over.slider = Add<UISlider>("progress", over.gameObject);
         pause.slider.gameObject.SetActive(false);
         GameObject qPause = pause.qPause = Obj("qPause", pause.gameObject);
         pause.ts = qPause.AddComponent<TweenScale>();
@@ -242,7 +248,7 @@ public class Host
         gameManager.effects = new[] { Obj("bloodEffect", gameManager.gameObject) };
         GameObject gamePlay = Obj("GamePlay", null);
         gamePlay.AddComponent<GamePlayR>().soundRes = Sounds(gamePlay);
-        Add<ShowMessage>("ShowMessage", null).msgLabel = Label("msg", null);
+        Messages();
     }
 
     /// <summary>
@@ -358,7 +364,7 @@ public class Host
     /// <summary>
     /// The text of the visible label with that name, or null.
     /// </summary>
-    public string Label(string name)
+    public string LabelText(string name)
     {
         return Visible(name).Select(go => go.GetComponent<UILabel>()).LastOrDefault(label => label != null)?.text;
     }

@@ -21,7 +21,7 @@ public class RoundTests : HostTest
         Run("end SniperMode win 12 4 8 10 300");
         Assert.Equal(2, GameR.modeManager.getSniperModeLevel(0));
         Assert.Equal(300, Player.coins);
-        Assert.Equal(new[] { "YOU WIN!", "12", "4", "L1" }, new[] { host.Label("result"), host.Label("kills"), host.Label("headShots"), host.Label("level") });
+        Assert.Equal(new[] { "YOU WIN!", "12", "4", "L1" }, new[] { host.LabelText("result"), host.LabelText("kills"), host.LabelText("headShots"), host.LabelText("level") });
         Assert.Equal(2, GangsterManagerS.curSelectLevel);
         Assert.Equal(4, GameR.propManager.getCurSelectedArmor().getDamage());
         Assert.Equal(4, GameR.propManager.getCurSelectedGloves().getDamage());
@@ -43,11 +43,11 @@ public class RoundTests : HostTest
         Run("end SniperMode timeup 3 0 2 10 40");
         Assert.Equal(GameState.CONTINUE, GameR.gameState);
         Assert.Equal("TIME UP", over.resultWait.text);
-        Assert.Null(host.Label("result"));
+        Assert.Null(host.LabelText("result"));
         Run("click Cancel");
-        Assert.Equal("TIME UP", host.Label("result"));
+        Assert.Equal("TIME UP", host.LabelText("result"));
         Run("click RestartBtn", "end SniperMode lose 3 0 2 10 40", "click Cancel");
-        Assert.Equal("YOU FAIL", host.Label("result"));
+        Assert.Equal("YOU FAIL", host.LabelText("result"));
         Assert.Equal(1, GameR.modeManager.getSniperModeLevel(0));
         Assert.Equal(80, Player.coins);
     }
@@ -65,7 +65,7 @@ public class RoundTests : HostTest
         Assert.Equal(100, Player.blood);
         Assert.Equal(GameState.FREEMORG, GameR.gameState);
         Run("end ZombieMode win 5 1 5 10 0", "click RestartBtn", "end ZombieMode win 5 1 5 10 0");
-        Assert.Equal("L:1", host.Label("level"));
+        Assert.Equal("L:1", host.LabelText("level"));
         Run("click NextLevelBtn");
         Assert.False(over.qOver.activeSelf);
         Assert.Equal(GameState.FREEMORG, GameR.gameState);
@@ -90,7 +90,7 @@ public class RoundTests : HostTest
         Assert.Equal(0f, Time.timeScale);
         Assert.Equal(0.49f, PauseUI.pauseUIScript.sensitivity.value, 3);
         Run("slide sensitivity 0.24", "slide smoothSpeedSlider 0.74");
-        Assert.Equal(new[] { "0.50", "1.50" }, new[] { host.Label("sensitivityValue"), host.Label("smoothSpeedLabel") });
+        Assert.Equal(new[] { "0.50", "1.50" }, new[] { host.LabelText("sensitivityValue"), host.LabelText("smoothSpeedLabel") });
         Run("click Resume");
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal(GameState.GAMEPLAY, GameR.gameState);

@@ -21,8 +21,8 @@ public class StoreTests : HostTest
             Assert.Equal(states[i], GameR.gameState);
             Assert.Equal(new[] { tabs[i] }, tabs.Where(tab => tab.activeInHierarchy));
         }
-        Assert.Equal("2", host.Label("medical"));
-        Assert.Equal("70", host.Label("coins"));
+        Assert.Equal("2", host.LabelText("medical"));
+        Assert.Equal("70", host.LabelText("coins"));
     }
 
     [Fact]
@@ -31,21 +31,21 @@ public class StoreTests : HostTest
         GameR.modeManager.setSniperModeLevel(1, 3);
         GangsterManagerS.curSelectLevel = -1;
         Run("click Store");
-        Assert.Equal(new[] { "1", "3" }, new[] { host.Label("rankScore1"), host.Label("rankScore2") });
+        Assert.Equal(new[] { "1", "3" }, new[] { host.LabelText("rankScore1"), host.LabelText("rankScore2") });
         Run("click Map2");
         Assert.Equal(2, GameR.mapManager.curMapIndex);
         Assert.Equal(GameState.LEVEL, GameR.gameState);
-        Assert.Equal("3", host.Label("highestLevel"));
+        Assert.Equal("3", host.LabelText("highestLevel"));
         Run("click Level4");
         Assert.Equal(-1, GangsterManagerS.curSelectLevel);
         Run("click Level3");
         Assert.Equal(3, GangsterManagerS.curSelectLevel);
         Run("click Back");
         Assert.Equal(GameState.MAP, GameR.gameState);
-        Assert.Null(host.Label("highestLevel"));
+        Assert.Null(host.LabelText("highestLevel"));
         Run("click Map2", "key Escape");
         Assert.Equal(GameState.MAP, GameR.gameState);
-        Assert.Null(host.Label("highestLevel"));
+        Assert.Null(host.LabelText("highestLevel"));
     }
 
     [Fact]
@@ -73,17 +73,17 @@ public class StoreTests : HostTest
     public void WeaponTabShowsUnlocksEquipsAndSellsClips()
     {
         Run("click Store", "click Weapon", "click LW2");
-        Assert.Equal(new[] { "AWP", "90", "3.5S", "3000" }, new[] { "wpName", "force", "reload", "wpPrice" }.Select(host.Label));
+        Assert.Equal(new[] { "AWP", "90", "3.5S", "3000" }, new[] { "wpName", "force", "reload", "wpPrice" }.Select(host.LabelText));
         Assert.Equal("AWP", store.selectedWp.spriteName);
         Run("click BuyClipsButton");
-        Assert.Equal(GameStringR.cantBuyBullet, host.Label("msg"));
+        Assert.Equal(GameStringR.cantBuyBullet, host.LabelText("msg"));
         Run("click UnlockButton");
         Assert.False(GameR.weaponManager.GetWeapon(1).active);
         Player.setCoins(3300);
         Run("click UnlockButton", "click BuyClipsButton");
         Assert.True(GameR.weaponManager.CheckCurGunEquiped(1));
-        Assert.Equal(new[] { "8", "200" }, new[] { host.Label("clips"), host.Label("clipPrice") });
-        Assert.Equal("100", host.Label("coins"));
+        Assert.Equal(new[] { "8", "200" }, new[] { host.LabelText("clips"), host.LabelText("clipPrice") });
+        Assert.Equal("100", host.LabelText("coins"));
         Assert.Contains("[sound] buyBullet", Printed());
         Run("click LW1", "click EquipButton");
         Assert.Contains("[sound] equip", Printed());
@@ -105,14 +105,14 @@ public class StoreTests : HostTest
     {
         Player.setCoins(1200);
         Run("click Store", "click Defense", "click Reduce");
-        Assert.Equal("1", host.Label("medicalCount"));
+        Assert.Equal("1", host.LabelText("medicalCount"));
         Run("click Add", "click Add");
-        Assert.Equal("150", host.Label("medicalPrice"));
+        Assert.Equal("150", host.LabelText("medicalPrice"));
         Run("click BuyM");
-        Assert.Equal("3", host.Label("medical"));
+        Assert.Equal("3", host.LabelText("medical"));
         Assert.Equal(1050, Player.coins);
         Run("click Upgrade", "click Upgrade");
-        Assert.Equal("Defense:2", host.Label("defensePoint"));
+        Assert.Equal("Defense:2", host.LabelText("defensePoint"));
         Assert.Equal(1050 - NumericalZombieModeManager.needCoinsUpgrade(2), Player.coins);
         Assert.Equal(2, new PlayerR().deflevel);
     }
@@ -124,7 +124,7 @@ public class StoreTests : HostTest
         Assert.Equal(0.49f, store.sensitivity.value, 3);
         Run("slide sensitivity 0.24", "slide smoothSpeedSlider 0.74");
         Assert.Equal(new[] { 0.5f, 1.5f }, new[] { GameR.sensitivityValue, GameR.smoothSpeed });
-        Assert.Equal(new[] { "0.50", "1.50" }, new[] { host.Label("sensitivityV"), host.Label("smoothSpeedLabel") });
+        Assert.Equal(new[] { "0.50", "1.50" }, new[] { host.LabelText("sensitivityV"), host.LabelText("smoothSpeedLabel") });
     }
 
     [Fact]
