@@ -14,7 +14,7 @@ public class FreeMOrGUI : MonoBehaviour
         freeMOrGObj.SetActive(false);
     }
 
-    public void ShowFreeMOrG(bool bShow, int medical, int gloves)
+    public void ShowFreeMOrG(bool bShow, int freeM, int freeG)
     {
         if (bShow)
         {
