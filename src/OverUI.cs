@@ -221,9 +221,7 @@ public class OverUI : MonoBehaviour {
 			time.text=""+(int)(Time.time-GangsterQModeManager.playTime);
 			int rewardCount=GameManagerR.rewardCoins;
 			
-			// Cast to int compares against enum value 0; only the KnifeMode branch can match
-			// CompetitiveMode or KnifeMode unless 0 is CompetitiveMode.
-			if((int)GameR.modeManager.curMode==0){
+			if(GameR.modeManager.curMode==GameMode.CompetitiveMode){
 				reward.text=""+rewardCount ;
 				
 				PlayerRManager.player.setCTJ(GameR.gameManager.bWin,GangsterQModeManager.killedCount,GangsterQModeManager.headshots);
