@@ -240,12 +240,12 @@ public class OverUI : MonoBehaviour {
 			PlayerRManager.player.setCoins(PlayerRManager.player.coins+rewardCount);
 			
 			if(GameR.gameManager.bWin){
-				PlayerR tmp= PlayerRManager.player;
+				player=PlayerRManager.player;
 				
 				// Hit ratio as accuracy, for example 8 hits of 10 shots is 0.8 and earns three
 				// stars. A shootCount of 0 gives NaN or infinity in float rather than an
 				// exception; NaN fails both comparisons and gives one star.
-				float score=((float)(tmp.shoothited ))/((float)(tmp.shootCount ));
+				float score=(float)player.shoothited/player.shootCount;
 				
 				if(score>0.7f){
 					// Stars appear one second apart, then ShowCBtn one second after the last.
@@ -286,10 +286,10 @@ public class OverUI : MonoBehaviour {
 
 			if(GameR.gameManager.bWin){
 
-				float score=((float)(player.shoothited ))/((float)(player.shootCount ));
+				float score=(float)player.shoothited/player.shootCount;
 				
-				UnityEngine.Debug.Log (player.shoothited);
-				UnityEngine.Debug.Log (player.shootCount);
+				Debug.Log (player.shoothited);
+				Debug.Log (player.shootCount);
 
 				int stars=0;
 				Debug.Log("score:"+score);
@@ -347,19 +347,17 @@ public class OverUI : MonoBehaviour {
 			level.text="L"+BreakBombModeManager.curSelectLevel;
 			
 			if(GameR.gameManager.bWin){
-				PlayerR tmp= PlayerRManager.player;
+				float score=(float)player.shoothited/player.shootCount;
 				
-				float score=((float)(tmp.shoothited ))/((float)(tmp.shootCount ));
-				
-				UnityEngine.Debug.Log (tmp.shoothited);
-				UnityEngine.Debug.Log (tmp.shootCount);
+				Debug.Log (player.shoothited);
+				Debug.Log (player.shootCount);
 				
 				int stars=0;
 				Debug.Log("score:"+score);
 				
 				// Zero hits forces three stars, so a win without firing a hit still gets the top
 				// rating.
-				if(score>0.7f||tmp.shoothited==0){
+				if(score>0.7f||player.shoothited==0){
 					stars=3;
 					Invoke("star1",1f);
 					Invoke("star2",2f);
@@ -399,17 +397,15 @@ public class OverUI : MonoBehaviour {
 			level.text="L"+HostageRescueModeManager.curSelectLevel;
 			
 			if(GameR.gameManager.bWin){
-				PlayerR tmp= PlayerRManager.player;
+				float score=(float)player.shoothited/player.shootCount;
 				
-				float score=((float)(tmp.shoothited ))/((float)(tmp.shootCount ));
-				
-				UnityEngine.Debug.Log (tmp.shoothited);
-				UnityEngine.Debug.Log (tmp.shootCount);
+				Debug.Log (player.shoothited);
+				Debug.Log (player.shootCount);
 				
 				int stars=0;
 				Debug.Log("score:"+score);
 				
-				if(score>0.7f||tmp.shoothited==0){
+				if(score>0.7f||player.shoothited==0){
 					stars=3;
 					Invoke("star1",1f);
 					Invoke("star2",2f);
