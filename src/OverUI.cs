@@ -219,25 +219,24 @@ public class OverUI : MonoBehaviour {
 			kills.text=""+GangsterQModeManager.killedCount;
 			headShots.text=""+GangsterQModeManager.headshots;
 			time.text=""+(int)(Time.time-GangsterQModeManager.playTime);
-			int rewardCount=GameManagerR.rewardCoins;
 			
 			if(GameR.modeManager.curMode==GameMode.CompetitiveMode){
-				reward.text=""+rewardCount ;
+				reward.text=""+GameManagerR.rewardCoins;
 				
 				PlayerRManager.player.setCTJ(GameR.gameManager.bWin,GangsterQModeManager.killedCount,GangsterQModeManager.headshots);
 			}else if(GameR.modeManager.curMode==GameMode.SniperMode){
-				reward.text=""+rewardCount ;
+				reward.text=""+GameManagerR.rewardCoins;
 				
 				PlayerRManager.player.setSTJ(GameR.gameManager.bWin,GangsterQModeManager.killedCount,GangsterQModeManager.headshots);
 			}else if(GameR.modeManager.curMode==GameMode.KnifeMode){
-				reward.text=""+rewardCount ;
+				reward.text=""+GameManagerR.rewardCoins;
 				
 				PlayerRManager.player.setKTJ(GameR.gameManager.bWin,GangsterQModeManager.killedCount,GangsterQModeManager.headshots);
 			}
 			
 			
 			levelObj.SetActive(false);
-			PlayerRManager.player.setCoins(PlayerRManager.player.coins+rewardCount);
+			PlayerRManager.player.setCoins(PlayerRManager.player.coins+GameManagerR.rewardCoins);
 			
 			if(GameR.gameManager.bWin){
 				player=PlayerRManager.player;
@@ -274,14 +273,12 @@ public class OverUI : MonoBehaviour {
 			headShots.text=""+ZombieQModeManager.headshots;
 			time.text=""+(int)(Time.time-ZombieQModeManager.playTime);
 			
-			int rc=GameManagerR.rewardCoins;
-			
-			reward.text=""+rc;
+			reward.text=""+GameManagerR.rewardCoins;
 			
 			levelObj.SetActive(true);
 			
 			player= PlayerRManager.player;
-			player.setCoins(player.coins+rc);
+			player.setCoins(player.coins+GameManagerR.rewardCoins);
 			level.text="L:"+ZombieQModeManager.curSelectLevel;
 
 			if(GameR.gameManager.bWin){
