@@ -1,10 +1,6 @@
 // AUTO-GENERATED FILE.  DO NOT MODIFY.
 
 public static class GPGSIds {
-	/// <summary>
-	/// Store.cs passes the leaderboard constants to submitScore but writes the achievement strings
-	/// as literals, so keep both in step.
-	/// </summary>
 	public const string achievement_advanced_hunter = "YOUR_ACHIEVEMENT_ADVANCED_HUNTER_ID";
 	public const string quest_reward_30000_coins_killed_100_enemies = "YOUR_QUEST_KILLED_100_ENEMIES_ID";
 	public const string achievement_senior_hunter = "YOUR_ACHIEVEMENT_SENIOR_HUNTER_ID";

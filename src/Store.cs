@@ -221,23 +221,23 @@ public class Store : MonoBehaviour
                 }
                 if (highest >= 5)
                 {
-                    GameManager.unlockAchievement("YOUR_ACHIEVEMENT_PRIMARY_HUNTER_ID");
+                    GameManager.unlockAchievement(GPGSIds.achievement_primary_hunter);
                 }
                 if (highest >= 10)
                 {
-                    GameManager.unlockAchievement("YOUR_ACHIEVEMENT_SENIOR_HUNTER_ID");
+                    GameManager.unlockAchievement(GPGSIds.achievement_senior_hunter);
                 }
                 if (highest >= 20)
                 {
-                    GameManager.unlockAchievement("YOUR_ACHIEVEMENT_ADVANCED_HUNTER_ID");
+                    GameManager.unlockAchievement(GPGSIds.achievement_advanced_hunter);
                 }
                 if (highest >= 30)
                 {
-                    GameManager.unlockAchievement("YOUR_ACHIEVEMENT_ASSASSIN_HUNTER_ID");
+                    GameManager.unlockAchievement(GPGSIds.achievement_assassin_hunter);
                 }
                 if (highest >= 50)
                 {
-                    GameManager.unlockAchievement("YOUR_ACHIEVEMENT_ELITE_HUNTER_ID");
+                    GameManager.unlockAchievement(GPGSIds.achievement_elite_hunter);
                 }
                 GameManager.ShowAchievementsRequested();
                 break;
