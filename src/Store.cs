@@ -213,10 +213,10 @@ public class Store : MonoBehaviour
                 int highest = 0;
                 for (int i = 0; i < 4; i++)
                 {
-                    int temp = GameR.modeManager.getSniperModeLevel(i);
-                    if (highest < temp)
+                    int mapLevel = GameR.modeManager.getSniperModeLevel(i);
+                    if (highest < mapLevel)
                     {
-                        highest = temp;
+                        highest = mapLevel;
                     }
                 }
                 if (highest >= 5)
@@ -499,10 +499,10 @@ public class Store : MonoBehaviour
 
             case "BuyM":
                 PropR med = GameR.propManager.getMedical();
-                int r = Shop.Buy(int.Parse(medicalCount.text), med.price);
-                if (r > 0)
+                int bought = Shop.Buy(int.Parse(medicalCount.text), med.price);
+                if (bought > 0)
                 {
-                    med.setCount(med.count + r, false);
+                    med.setCount(med.count + bought, false);
                     ShowDefense(true);
                     UpdateStore();
                 }
@@ -512,8 +512,8 @@ public class Store : MonoBehaviour
                 // Cost is for deflevel + 1. The level rises only when Buy returns a positive
                 // value.
                 int needCoins = NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.deflevel + 1);
-                int b = Shop.Buy(1, needCoins);
-                if (b > 0)
+                int boughtLevels = Shop.Buy(1, needCoins);
+                if (boughtLevels > 0)
                 {
                     PlayerRManager.player.setDefLevel(PlayerRManager.player.deflevel + 1);
                     ShowDefense(true);
