@@ -64,13 +64,13 @@ public class PauseUI : MonoBehaviour {
 		// Maps slider 0 to 1 onto 0.02 to 2.02, for example 0.49 gives 1.0.
 		GameR.sensitivityValue=(sensitivity.value+0.01f)*2;
 		
-		sensitivityValue.text=""+GameR.sensitivityValue.ToString("0.00");
+		sensitivityValue.text=GameR.sensitivityValue.ToString("0.00");
 	}
 	public void SmoothSpeedChange(){
 		GameR.smoothSpeed=(smoothSpeedSlider.value+0.01f)*2;
 		
 		
-		smoothSpeedLabel.text=""+GameR.smoothSpeed.ToString("0.00");
+		smoothSpeedLabel.text=GameR.smoothSpeed.ToString("0.00");
 	}
 	
 	

@@ -553,14 +553,14 @@ public class Store : MonoBehaviour
     {
         // Inverse of ShowSet. Slider range 0 to 1 gives 0.02 to 2.02; 0.49 gives back 1.0.
         GameR.sensitivityValue = (sensitivity.value + 0.01f) * 2;
-        sensitivityV.text = "" + GameR.sensitivityValue.ToString("0.00");
+        sensitivityV.text = GameR.sensitivityValue.ToString("0.00");
     }
 
     public void OnSSliderChange2()
     {
         // Same mapping as sensitivity: (value + 0.01) * 2.
         GameR.smoothSpeed = (smoothSpeedSlider.value + 0.01f) * 2;
-        smoothSpeedLabel.text = "" + GameR.smoothSpeed.ToString("0.00");
+        smoothSpeedLabel.text = GameR.smoothSpeed.ToString("0.00");
     }
 	
 }
