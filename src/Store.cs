@@ -95,7 +95,7 @@ public class Store : MonoBehaviour
 	}
 
     /// <summary>
-    /// Update medical upon updateable things
+    /// Updates the header labels that a purchase can change.
     /// </summary>
     public void UpdateStore()
     {
@@ -105,7 +105,7 @@ public class Store : MonoBehaviour
     }
 
     /// <summary>
-    /// ShowStore storeObj,
+    /// Shows storeObj with the tab that gameState names, or hides it with every tab.
     /// </summary>
     public void ShowStore(bool bShow, GameState gameState)
     {
